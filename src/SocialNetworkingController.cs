@@ -57,7 +57,7 @@ public class SocialNetworkingController : MonoBehaviour
 	/// <summary>
 	/// The plugin's error string is dropped, so listeners learn only that login failed.
 	/// </summary>
-	public void onFacebookLoginFail(string empty)
+	public void onFacebookLoginFail(string error)
 	{
 		if (OnFailedLogin != null)
 			OnFailedLogin();
