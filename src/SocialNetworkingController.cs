@@ -108,12 +108,11 @@ public class SocialNetworkingController : MonoBehaviour
 	{
 		// The feed dialog takes these option keys; Add throws on a repeated key, and each key is
 		// added once here.
-		string method = "feed";
 		Dictionary<string, string> options = new Dictionary<string, string>();
 		options.Add("link", link);
 		options.Add("name", linkName);
 		options.Add("picture", linkToImage);
 		options.Add("caption", caption);
-		FacebookAndroid.showDialog(method, options);
+		FacebookAndroid.showDialog("feed", options);
 	}
 }
